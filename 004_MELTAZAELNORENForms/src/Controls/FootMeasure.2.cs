@@ -1,0 +1,14 @@
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+using MELTAZA.ELNOREN.Forms;
+using MELTAZA.ELNOREN.Resources;
+
+namespace MELTAZA.ELNOREN.Forms.Controls
+{
+	/// <summary>
+	/// Summary description for FootMeasure.
+	/// </summary>
+	public delegate void OnDirectValueChange(object sender, double valI);
+}

@@ -1,0 +1,5 @@
+using MELTAZA.ELNOREN.Data;
+
+namespace MELTAZA.ELNOREN.Forms
+{
+}
