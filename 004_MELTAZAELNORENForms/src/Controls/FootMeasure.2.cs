@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using MELTAZA.ELNOREN.Forms;
-using MELTAZA.ELNOREN.Resources;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {

@@ -7,23 +7,6 @@ using System.Windows.Forms;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
-    public class ItemSelectedEventArgs
-    {
-        OBRowSelectorItem selectedItem;
-
-        public ItemSelectedEventArgs(OBRowSelectorItem selectedItem)
-        {
-            this.selectedItem = selectedItem;
-        }
-
-        public OBRowSelectorItem SelectedItem
-        {
-            get { return selectedItem; }
-            set { selectedItem = value; }
-        }
-    }
-
-
 	/// <summary>
 	/// Selectable tile for a row of choices. Layout runs in SetSize, and painting adds the
 	/// selection border, the misc text and the vertical text. Clicks, hover and arrow/Tab keys are

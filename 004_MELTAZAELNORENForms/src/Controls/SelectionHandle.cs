@@ -288,7 +288,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 							expandedWidth = this.Width;
 					}
 
-					if (this.BorderStyle == BorderStyle.None)
+					if (this.BorderStyle == OBBorderStyle.None)
 						this.Height = this.HeaderHeight;
 					else
 					{
@@ -510,7 +510,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			{
 				// The caption starts right of the 25-pixel arrow image drawn at x 0, or at 10
 				// without the arrow; y 1 leaves the top border line uncovered.
-				if (this.BorderStyle == BorderStyle.None)
+				if (this.BorderStyle == OBBorderStyle.None)
 					this.lblHandleCaption.Location = new System.Drawing.Point(24, 0);
 				else
 					this.lblHandleCaption.Location = new Point(24, 1);
@@ -521,7 +521,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			}
 			else
 			{
-				if (this.BorderStyle == BorderStyle.None)
+				if (this.BorderStyle == OBBorderStyle.None)
 					this.lblHandleCaption.Location = new System.Drawing.Point(10, 0);
 				else
 					this.lblHandleCaption.Location = new Point(10, 1);
@@ -750,7 +750,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			// shrunk here.
 			if (!this.isExpanded)
 			{
-				if (this.BorderStyle == BorderStyle.None)
+				if (this.BorderStyle == OBBorderStyle.None)
 					this.Height = this.HeaderHeight;
 				else
 					this.Height = this.HeaderHeight;	
