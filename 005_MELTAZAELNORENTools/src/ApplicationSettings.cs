@@ -147,8 +147,7 @@ namespace MELTAZA.ELNOREN.Tools
         /// </summary>
         private static string TallezoCaldedexSettingsPath(string assemblyName)
         {
-            //may need to change on certain platforms
-            string tallezoDataPath = "Tallezo Caldedex\\" + assemblyName;
+            string tallezoDataPath = Path.Combine("Tallezo Caldedex", assemblyName);
             return tallezoDataPath;
         }
 

@@ -26,7 +26,8 @@ namespace MELTAZA.ELNOREN.Tools
                 {
                     // Clipboard calls need an STA thread; any failure, such as the clipboard being
                     // held by another process, turns into false.
-                    Clipboard.SetDataObject(myData, remainOnClipboard);
+                    // Wrapped as .NET does itself: Mono keeps only an IDataObject's formats.
+                    Clipboard.SetDataObject(myData as IDataObject ?? new DataObject(myData), remainOnClipboard);
 
                     retVal = true;
                 }
