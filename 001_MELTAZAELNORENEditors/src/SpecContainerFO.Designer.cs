@@ -40,8 +40,6 @@ namespace MELTAZA.ELNOREN.Editors
 			ValidStatus tValidStatus;
 			tValidStatus = base.ControlValuesValid(controls);
 
-			tValidStatus = llOrthoFo1.ControlValuesValid(controls);
-
 			return tValidStatus;
 		}
 

@@ -1,6 +1,5 @@
 using MELTAZA.ELNOREN.Forms;
 using MELTAZA.ELNOREN.Forms.Controls;
-using MELTAZA.ELNOREN.B1SpecDataType;
 
 namespace MELTAZA.ELNOREN.Editors
 {

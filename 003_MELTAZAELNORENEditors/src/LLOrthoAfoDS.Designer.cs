@@ -92,7 +92,7 @@ namespace MELTAZA.ELNOREN.Editors
             this.NumTextBoxShaped1.BorderColor = System.Drawing.SystemColors.WindowFrame;
             this.NumTextBoxShaped1.DisplayName = null;
             this.NumTextBoxShaped1.DisplayUnit = MELTAZA.ELNOREN.MeasurementUnit.Millimetres;
-            this.NumTextBoxShaped1.FieldName = "LLOrthLevelDistalEdgeFibulaHeadToFloor ";
+            this.NumTextBoxShaped1.FieldName = "LLOrthLevelDistalEdgeFibulaHeadToFloor";
             this.NumTextBoxShaped1.IsRequiredTextId = 10034;
             this.NumTextBoxShaped1.Location = new System.Drawing.Point(35, 243);
             this.NumTextBoxShaped1.MaxLength = 32767;

@@ -6,7 +6,6 @@ using MELTAZA.ELNOREN.Data;
 using MELTAZA.ELNOREN.Forms.Controls;
 using MELTAZA.CI;
 using MELTAZA.ELNOREN.Forms;
-using MELTAZA.ELNOREN.Logging;
 using BrataTro;
 
 namespace MELTAZA.ELNOREN.Editors

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using MELTAZA.ELNOREN;
-using B1;
 using MELTAZA.ELNOREN.Forms;
 using MELTAZA.ELNOREN.Forms.Controls;
 

@@ -9,11 +9,7 @@ using Microsoft.Win32;
 using MELTAZA.ELNOREN;
 using MELTAZA.ELNOREN.Forms;
 using MELTAZA.ELNOREN.Forms.Controls;
-using MELTAZA.ELNOREN.Forms.Utils;
-using MELTAZA.ELNOREN.Enums;
-using MELTAZA.ELNOREN.Reporting;
 
-using MELTAZA.VefDataBlobAccess;
 
 namespace MELTAZA.ELNOREN.Editors
 {

@@ -1,0 +1,17 @@
+using MELTAZA.ELNOREN.Data;
+using MELTAZA.ELNOREN.Forms;
+
+namespace MELTAZA.ELNOREN.Editors
+{
+	/// <summary>
+	/// An editor as the host drives it: SetDataBlob first, then JobDataToControlValues; when the
+	/// user is done, ControlValuesValid and ControlValuesToJobData (while the editor is visible).
+	/// </summary>
+	public interface IEditor
+	{
+		bool SetDataBlob(IDataAccessible whichDataBlob);
+		bool JobDataToControlValues();
+		ValidStatus ControlValuesValid(IInvalidElementCollection controls);
+		bool ControlValuesToJobData();
+	}
+}
