@@ -5,7 +5,8 @@ namespace MELTAZA.ELNOREN.Editors
 {
 	/// <summary>
 	/// An editor as the host drives it: SetDataBlob first, then JobDataToControlValues; when the
-	/// user is done, ControlValuesValid and ControlValuesToJobData (while the editor is visible).
+	/// user is done, ControlValuesValid and ControlValuesToJobData (while the editor is visible);
+	/// before printing, PreparePrintableReport.
 	/// </summary>
 	public interface IEditor
 	{
@@ -13,5 +14,6 @@ namespace MELTAZA.ELNOREN.Editors
 		bool JobDataToControlValues();
 		ValidStatus ControlValuesValid(IInvalidElementCollection controls);
 		bool ControlValuesToJobData();
+		bool PreparePrintableReport(PrintableReportDetails reportDetails);
 	}
 }

@@ -7,8 +7,8 @@ namespace MELTAZA.ELNOREN.Editors
 	/// <summary>
 	/// The base of the spec editors the launcher returns: a component selection panel on the left
 	/// and the measurements form (a SpecForm) beside it. The derived containers pass the IEditor
-	/// calls on to their measurements form; validation is passed on here. The host's Language and
-	/// ExecutionPath reach the forms inside.
+	/// calls on to their measurements form; validation and the report preparation are passed on
+	/// here. The host's Language and ExecutionPath reach the forms inside.
 	/// </summary>
 	public class SpecContainer : Editor2
 	{
@@ -81,6 +81,11 @@ namespace MELTAZA.ELNOREN.Editors
 		public override ValidStatus ControlValuesValid(IInvalidElementCollection controls)
 		{
 			return MeasurementsControl.ControlValuesValid(controls);
+		}
+
+		public override bool PreparePrintableReport(PrintableReportDetails reportDetails)
+		{
+			return MeasurementsControl.PreparePrintableReport(reportDetails);
 		}
 	}
 }
