@@ -20,6 +20,8 @@ namespace MELTAZA.ELNOREN.Editors
 
 			this.MeasurementsControl = llOrthoAfoDS1;
 			this.ESSpecificationControl = esSpecificationAFO1;
+			// The measurements form's View menu is the editor's menu for the host to merge.
+			this.EditorMenu = llOrthoAfoDS1.EditorMenu;
 		}
 
 		protected override void ChangeDisplayUnit()
@@ -112,7 +114,6 @@ namespace MELTAZA.ELNOREN.Editors
             this.llOrthoAfoDS1.CmdManager = null;
 			this.llOrthoAfoDS1.CountryID = "";
 			this.llOrthoAfoDS1.DisplayUnit = MeasurementUnit.MetricRounded;
-			this.llOrthoAfoDS1.EditorMenu = null;
             this.llOrthoAfoDS1.ExecutionPath = "C:\\Programme\\Microsoft Visual Studio 8\\Common7\\IDE";
 			this.llOrthoAfoDS1.GenerateThumbnailImages = false;
 			this.llOrthoAfoDS1.IsActive = false;

@@ -1,0 +1,110 @@
+// A short host for the spec editor plug-ins: it does the host application's part and no more.
+//   mono Host.exe OWNER [NAME=VALUE ...] [-side Right|Left] [-unit mm|cm|inch] [-language en] [-close]
+// OWNER is the data blob's owner (e.g. SpecContainerAfo), NAME=VALUE its job values (numbers in mm).
+// When the window is closed (-close: as soon as it is shown), the editor's values are validated, the
+// invalid elements printed, the values saved to the job data and the job values printed, NAME=VALUE.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using MELTAZA.ELNOREN;
+using MELTAZA.ELNOREN.Data;
+using MELTAZA.ELNOREN.Editors;
+
+namespace Host
+{
+    static class Program
+    {
+        [STAThread]
+        static int Main(string[] args)
+        {
+            DataBlob blob = new DataBlob(args[0]);
+            MeasurementUnit unit = MeasurementUnit.MilliMeter;
+            string language = "en";
+            bool close = false;
+            for (int i = 1; i < args.Length; i++)
+            {
+                string[] nameValue = args[i].Split(new char[] { '=' }, 2);
+                double number;
+                if (args[i] == "-side")
+                    blob.SetJobValue(AmputationSide.JobValueName, args[++i], Category.Measurement, "Host");
+                else if (args[i] == "-unit")
+                    unit = (MeasurementUnit)Enum.Parse(typeof(MeasurementUnit), args[++i], true);
+                else if (args[i] == "-language")
+                    language = args[++i];
+                else if (args[i] == "-close")
+                    close = true;
+                else if (double.TryParse(nameValue[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                    blob.SetJobValue(nameValue[0], number, Category.Measurement, "Host");
+                else
+                    blob.SetJobValue(nameValue[0], nameValue[1], Category.Measurement, "Host");
+            }
+
+            IEditor editor = LaunchEditor(blob);
+            if (editor == null)
+            {
+                Console.Error.WriteLine("No editor for " + args[0]);
+                return 1;
+            }
+
+            // The editor goes into a window first, with the host's settings; the text database
+            // lies beside the product assembly.
+            SpecContainer container = (SpecContainer)editor;
+            container.Language = language;
+            container.ExecutionPath = Path.GetDirectoryName(typeof(IEditor).Assembly.Location);
+            container.Dock = DockStyle.Fill;
+            Form window = new Form();
+            window.Text = args[0];
+            window.ClientSize = container.Size;
+            window.Controls.Add(container);
+            if (container.EditorMenu != null)
+            {
+                MenuStrip menu = new MenuStrip();
+                window.Controls.Add(menu);
+                ToolStripManager.Merge(container.EditorMenu, menu);
+            }
+
+            // The data blob before any transfer, the display unit before the editor's own load code
+            // (AFO-DS's menu follows it there); shown (translated) before the values are loaded.
+            editor.SetDataBlob(blob);
+            container.DisplayUnit = unit;
+            window.Show();
+            editor.JobDataToControlValues();
+
+            // Saved while the editor is still visible: hidden boxes lose their values.
+            window.FormClosing += delegate
+            {
+                InvalidElements invalid = new InvalidElements();
+                Console.WriteLine("Status: " + editor.ControlValuesValid(invalid));
+                foreach (InvalidElements.Element element in invalid)
+                    Console.WriteLine("Invalid: " + element.Control.Name + " " + element.Status + " " + element.Message);
+                editor.ControlValuesToJobData();
+                foreach (var jobValue in blob.JobValues)
+                    Console.WriteLine(jobValue.Key + "=" + Convert.ToString(jobValue.Value, CultureInfo.InvariantCulture));
+            };
+            if (close)
+                window.BeginInvoke((MethodInvoker)window.Close);
+            Application.Run(window);
+            return 0;
+        }
+
+        /// <summary>
+        /// Creates the plug-in launchers marked [LoadableEditor(true)] in the product assembly and
+        /// returns the first editor one of them gives for the data blob, or null.
+        /// </summary>
+        static IEditor LaunchEditor(IDataAccessible blob)
+        {
+            foreach (Type type in typeof(IEditor).Assembly.GetTypes())
+            {
+                LoadableEditorAttribute loadable = (LoadableEditorAttribute)Attribute.GetCustomAttribute(type, typeof(LoadableEditorAttribute));
+                if (loadable != null && loadable.Loadable && typeof(IEditorLauncher).IsAssignableFrom(type))
+                {
+                    IEditor editor = ((IEditorLauncher)Activator.CreateInstance(type)).LaunchEditor(blob);
+                    if (editor != null)
+                        return editor;
+                }
+            }
+            return null;
+        }
+    }
+}
