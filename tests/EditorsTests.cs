@@ -9,6 +9,9 @@ using MELTAZA.ELNOREN.Forms;
 using MELTAZA.ELNOREN.Forms.Controls;
 using Xunit;
 
+// Windows shown by several test classes at once take each other's focus: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MELTAZA.ELNOREN.Tests
 {
     // The spec editors (parts 001-003) driven as the host example (examples/host) drives them: the plug-in
