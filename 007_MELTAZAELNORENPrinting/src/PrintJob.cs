@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using MELTAZA.ELNOREN.Data;
+using MELTAZA.ELNOREN.Editors;
 using ReportEngine;
 
 
@@ -62,8 +63,16 @@ namespace MELTAZA.ELNOREN.Printing
 			return Path.Combine(Path.Combine(assemblyFolder, "PrintData"), fileName);
 		}
 
+		// The side the editors store (AmputationSide): "Right", "Left", or no value when none is chosen.
 		protected Side GetAmputationSideFromDataBlob()
 		{
+			switch (DataBlob.GetJobValue(AmputationSide.JobValueName) as string)
+			{
+				case "Right":
+					return Side.Right;
+				case "Left":
+					return Side.Left;
+			}
 			return Side.Unspecified;
 		}
 	}
