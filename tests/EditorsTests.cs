@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,8 @@ using Host;
 using MELTAZA.ELNOREN.Editors;
 using MELTAZA.ELNOREN.Forms;
 using MELTAZA.ELNOREN.Forms.Controls;
+using MELTAZA.ELNOREN.Printing;
+using ReportEngine;
 using Xunit;
 
 // Windows shown by several test classes at once take each other's focus: the tests run one at a time.
@@ -31,7 +34,7 @@ namespace MELTAZA.ELNOREN.Tests
         };
 
         // The host's order: settings, window, data blob, display unit, shown (translated), job values.
-        private static SpecContainer Open(DataBlob blob, string language = "en", string executionPath = null)
+        private static SpecContainer Open(DataBlob blob, MeasurementUnit unit = MeasurementUnit.MilliMeter, string language = "en", string executionPath = null)
         {
             SpecContainer editor = (SpecContainer)new B1_LLOrthoSpecLauncher().LaunchEditor(blob);
             editor.Language = language;
@@ -39,7 +42,7 @@ namespace MELTAZA.ELNOREN.Tests
             Form window = new Form();
             window.Controls.Add(editor);
             editor.SetDataBlob(blob);
-            editor.DisplayUnit = MeasurementUnit.MilliMeter;
+            editor.DisplayUnit = unit;
             window.Show();
             editor.JobDataToControlValues();
             return editor;
@@ -224,7 +227,7 @@ namespace MELTAZA.ELNOREN.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "LLOrthoSpecification.dat"),
                 "<TextDatabase><Text id=\"10001\" language=\"de\">rechts</Text><Text id=\"10000\" language=\"en\">links</Text></TextDatabase>");
-            SpecContainer editor = Open(new DataBlob("SpecContainerFo"), "de", folder);
+            SpecContainer editor = Open(new DataBlob("SpecContainerFo"), language: "de", executionPath: folder);
             using (editor.FindForm())
             {
                 Assert.Equal("rechts", Named<RadioButton>(editor, "optSideRight").Text);
@@ -248,6 +251,29 @@ namespace MELTAZA.ELNOREN.Tests
                 Assert.Equal(810.0, blob.JobValues["DistTuberToBottomOfFoot1"]);
                 Assert.False(blob.JobValues.ContainsKey("SoundTuberToFloor"));
             }
+        }
+
+        [Fact]
+        public void HostPrintsTheAfoSheetInTheUnitTheEditorShows()
+        {
+            // As the host's -print: after saving, the editor prepares its printable report (AFO-DS: the
+            // print unit), then the AFO print job, created by name, prepares the sheet.
+            DataBlob blob = new DataBlob("SpecContainerAfoDS") { JobValues = { ["LLOrthFootHeelToToe"] = 254.0, ["AmputationSide"] = "Left" } };
+            SpecContainer editor = Open(blob, MeasurementUnit.Inches);
+            using (editor.FindForm())
+            {
+                editor.ControlValuesToJobData();
+                editor.PreparePrintableReport(new PrintableReportDetails());
+            }
+            blob.SetPrintValue("IncludeJobReport-PatientMeasurements", true);
+            PrintJob job = (PrintJob)Activator.CreateInstance(typeof(PrintJob).Assembly.GetType("MELTAZA.ELNOREN.Printing.PrintAFO"));
+            job.DataBlob = blob;
+            job.Language = "en";
+            Assert.Equal("AFOSpecReport", ((ReportDetails)job.PrepareReports().Cast<object>().Single()).ReportName);
+            Dictionary<string, ReportControl> labels = job.PrintReport.ReportControls("AFOSpecReport");
+            Assert.Equal("10", labels["LLOrthFootHeelToToe"].Text);
+            Assert.Equal("All measurements in inches (unless otherwise specified)", labels["lblMeasurementUnits"].Text);
+            Assert.Equal("medium", labels["LLOrthArchStyle"].Text);
         }
     }
 }

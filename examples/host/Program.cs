@@ -1,15 +1,21 @@
 // A short host for the spec editor plug-ins: it does the host application's part and no more.
 //   mono Host.exe OWNER [NAME=VALUE ...] [-side Right|Left] [-unit mm|cm|inch] [-language en] [-close]
+//                [-print [-image FILE]]
 // OWNER is the data blob's owner (e.g. SpecContainerAfo), NAME=VALUE its job values (numbers in mm).
 // When the window is closed (-close: as soon as it is shown), the editor's values are validated, the
 // invalid elements printed, the values saved to the job data and the job values printed, NAME=VALUE.
+// -print then runs the AFO print job (measurement sheet and device view, with the image FILE) and
+// prints each report's labels, NAME: TEXT.
 using System;
 using System.Globalization;
 using System.IO;
+using System.Drawing;
 using System.Windows.Forms;
 using MELTAZA.ELNOREN;
 using MELTAZA.ELNOREN.Data;
 using MELTAZA.ELNOREN.Editors;
+using MELTAZA.ELNOREN.Printing;
+using ReportEngine;
 
 namespace Host
 {
@@ -22,6 +28,7 @@ namespace Host
             MeasurementUnit unit = MeasurementUnit.MilliMeter;
             string language = "en";
             bool close = false;
+            bool print = false;
             for (int i = 1; i < args.Length; i++)
             {
                 string[] nameValue = args[i].Split(new char[] { '=' }, 2);
@@ -34,6 +41,10 @@ namespace Host
                     language = args[++i];
                 else if (args[i] == "-close")
                     close = true;
+                else if (args[i] == "-print")
+                    print = true;
+                else if (args[i] == "-image")
+                    blob.SetPrintValue("ImageData", Image.FromFile(args[++i]));
                 else if (double.TryParse(nameValue[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                     blob.SetJobValue(nameValue[0], number, Category.Measurement, "Host");
                 else
@@ -81,11 +92,34 @@ namespace Host
                 editor.ControlValuesToJobData();
                 foreach (var jobValue in blob.JobValues)
                     Console.WriteLine(jobValue.Key + "=" + Convert.ToString(jobValue.Value, CultureInfo.InvariantCulture));
+                if (print)
+                    Print(editor, blob, language);
             };
             if (close)
                 window.BeginInvoke((MethodInvoker)window.Close);
             Application.Run(window);
             return 0;
+        }
+
+        /// <summary>
+        /// Asks the editor for its printable report, then has the AFO print job (created by name, as
+        /// the product creates none) prepare the sheet and the device view and prints their labels.
+        /// </summary>
+        static void Print(IEditor editor, DataBlob blob, string language)
+        {
+            editor.PreparePrintableReport(new PrintableReportDetails());
+            blob.SetPrintValue("IncludeJobReport-PatientMeasurements", true);
+            blob.SetPrintValue("IncludeJobReport-View", true);
+            PrintJob job = (PrintJob)Activator.CreateInstance(typeof(PrintJob).Assembly.GetType("MELTAZA.ELNOREN.Printing.PrintAFO"));
+            job.DataBlob = blob;
+            job.Language = language;
+            foreach (ReportDetails report in job.PrepareReports())
+            {
+                Console.WriteLine("Report " + report.ReportName);
+                foreach (ReportControl control in job.PrintReport.ReportControls(report.ReportName).Values)
+                    if (!control.IsImage)
+                        Console.WriteLine(control.Name + ": " + control.Text);
+            }
         }
 
         /// <summary>
