@@ -173,8 +173,8 @@ namespace MELTAZA.ELNOREN.Editors
             foreach (Control c in obFlipPanel.Controls)
             {
                 NumTextBoxShaped ntbs = c as NumTextBoxShaped;
-                // Angle controls keep their own unit (degrees) and do not follow the display unit.
-                if (ntbs != null && ntbs.Shape != OBControlShape.Angle)
+                // Computed controls keep their own unit and do not follow the display unit.
+                if (ntbs != null && ntbs.Shape != OBControlShape.Computed)
                     ntbs.DisplayUnit = displayUnit;
             }
 

@@ -17,7 +17,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 	/// The members are numbered by position, so new shapes must go at the end if the values are
 	/// stored.
 	/// </summary>
-	public enum OBControlShape { Rectangle, Ellipse, Trapezium, Parallelogram, InwardArrows, OutwardArrows, Angle, InwardVerticalArrows, RoundedRectangle, Oval = Ellipse, Rounded = RoundedRectangle, RoundedAll = RoundedRectangle, RightTriangle = Angle, Exception = Angle, AllowAll = Angle, TriangleOnCurve = Ellipse, AlloweLetters = Ellipse, LeftTriangle, eBlueTriangle, Knee, Computed, AlloweNumbers };
+	public enum OBControlShape { Rectangle, Ellipse, Trapezium, Parallelogram, InwardArrows, OutwardArrows, Angle, InwardVerticalArrows, RoundedRectangle, Oval = Ellipse, Rounded = RoundedRectangle, RoundedAll = RoundedRectangle, RightTriangle = Angle, Exception = Angle, AllowAll = Angle, TriangleOnCurve = Ellipse, AlloweLetters = Ellipse, LeftTriangle, eBlueTriangle, Knee, Computed = Angle, AlloweNumbers };
 	/// <summary>
 	/// The border styles are None, Square and Rounded.
 	/// </summary>
