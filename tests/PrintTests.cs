@@ -1,4 +1,5 @@
 using System.Collections;
+using Host;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -12,22 +13,7 @@ namespace MELTAZA.ELNOREN.Tests
 {
     public class PrintTests
     {
-        class Blob : IDataAccessible
-        {
-            Hashtable job = new Hashtable(), print = new Hashtable();
-            public object GetJobValue(string name) => job[name];
-            public object GetJobValue(string name, object defaultValue) => job[name] ?? defaultValue;
-            public void SetJobValue(string name, object value, Category category, string source) => job[name] = value;
-            public void DeleteJobValue(string name) => job.Remove(name);
-            public object GetPrintValue(string name) => print[name];
-            public object GetPrintValue(string name, object defaultValue) => print[name] ?? defaultValue;
-            public void SetPrintValue(string name, object value) => print[name] = value;
-            public object GetStateValue(string name) => null;
-            public void SetStateValue(string name, object value, Category category, string source) { }
-            public ArrayList GetOwnersList() => null;
-        }
-
-        static Dictionary<string, ReportControl> Prepare(Blob blob, string reportName, int expectedReports = 1)
+        static Dictionary<string, ReportControl> Prepare(DataBlob blob, string reportName, int expectedReports = 1)
         {
             PrintAFO job = new PrintAFO { DataBlob = blob, Language = "en" };
             ArrayList reports = job.PrepareReports();
@@ -38,7 +24,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SpecificationSheetShowsMeasurementsInPrintUnitAndSideLayout()
         {
-            Blob blob = new Blob();
+            DataBlob blob = new DataBlob();
             blob.SetPrintValue("IncludeJobReport-PatientMeasurements", true);
             blob.SetJobValue("LLOrthLevelHeelToFloor", 254.0, Category.Measurement, "");
             blob.SetJobValue("LLOrthArchStyle", "high", Category.Measurement, "");
@@ -63,7 +49,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void DeviceViewFitsImageIntoPictureKeepingAspectRatio()
         {
-            Blob blob = new Blob();
+            DataBlob blob = new DataBlob();
             Bitmap image = new Bitmap(200, 100);
             blob.SetPrintValue("IncludeJobReport-View", true);
             blob.SetPrintValue("ImageData", image);
@@ -77,7 +63,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void NeitherIncludeFlagGivesNoReport()
         {
-            Prepare(new Blob(), null, 0);
+            Prepare(new DataBlob(), null, 0);
         }
     }
 }
