@@ -861,13 +861,13 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		/* Retrieve the values for all the checked items in this checked list box*/
 		public object [] GetCheckedListItems()
 		{
-			// Reads the selected items of a CheckedListBox and returns their display values.
+			// Reads the selected items of the list box and returns their display values.
 			// Returns an empty array when this is not a list or the list has no items.
 			ArrayList arrTempReturnList=new ArrayList();
 			
 			if ((this.targetControlType==controlType.ctList) && (this.listContents.Count>0))
 			{			
-				foreach (DictionaryEntry dctEntry in ((CheckedListBox)this.targetControl).SelectedItems)
+				foreach (DictionaryEntry dctEntry in ((ListBox)this.targetControl).SelectedItems)
 				{
 					arrTempReturnList.Add(dctEntry.Value);
 				}//foreach 

@@ -39,7 +39,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			oldValue         = string.Empty;
 			base.Text        = string.Empty;
 
-			this.KeyPress    += new System.Windows.Forms.KeyPressEventHandler(this.ZalmeDex_KeyPress);
+			this.txtTarget.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ZalmeDex_KeyPress);
 			this.EnabledChanged += new System.EventHandler(this.NumericTextBox_EnabledChanged);
 		}
 	

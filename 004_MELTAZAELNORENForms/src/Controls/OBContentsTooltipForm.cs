@@ -348,7 +348,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			}
 			else
 			{
-				rtbDescription.Rtf = null;
+				rtbDescription.Clear();
 				rtbDescription.Text = item.Description;
 			}
 
@@ -358,7 +358,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			}
 			else
 			{
-				rtbNotes.Rtf = null;
+				rtbNotes.Clear();
 				rtbNotes.Text = item.Note;
 			}
 		}

@@ -865,11 +865,10 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				OBRowSelectorItem item = (OBRowSelectorItem) items[items.Count - 1];
 
 				// A last item wider than the panel can never fit completely. It counts as visible
-				// unless it lies entirely off screen. The test below needs Left past the right
-				// edge and right edge below zero at the same time, and those cannot both hold.
+				// unless it lies entirely off screen.
 				if (item.Width > panelContents.ClientSize.Width)
 				{
-					if (item.Left > panelContents.ClientSize.Width && (item.Left + item.Width) < 0)
+					if (item.Left > panelContents.ClientSize.Width || (item.Left + item.Width) < 0)
 					{
 						return false;
 					}

@@ -694,7 +694,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			{
 				this.currentItem.Greyed = value;
 
-				this.PicItem.Greyed = true;
+				this.PicItem.Greyed = value;
 			
 			} // value
 

@@ -187,10 +187,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			PositionTooltip();
 			if (!this.IsDisposed)
 			{
-				// Makes the window topmost without taking focus. Width and height are passed as 0
-				// because SWP_NOSIZE makes them ignored. Handle is read only after the IsDisposed
-				// check, because reading it on a disposed form throws.
-				SetWindowPos(this.Handle, HWND_TOPMOST, Location.X, Location.Y, 0, 0, SWP_NOSIZE | SWP_NOACTIVATE);
+				// Keeps the window topmost; ShowWithoutActivation keeps the focus where it is.
+				this.TopMost = true;
 				this.Show();
 			}
 		}

@@ -395,7 +395,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 
             if (tabControl1.TabPages.Count > 0)
             {
-                foreach (TabPage tp in tabControl1.TabPages)
+                foreach (TabPage tp in new System.Collections.ArrayList(tabControl1.TabPages))
                 {
                     if (!tp.Equals(tabPageNote))
                     {

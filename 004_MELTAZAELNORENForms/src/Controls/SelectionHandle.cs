@@ -235,6 +235,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			this.buttonClose.Paint += new System.Windows.Forms.PaintEventHandler(this.buttonClose_Paint);
 			this.buttonClose.MouseEnter += new System.EventHandler(this.lblHandleCaption_MouseEnter);
 			this.buttonClose.MouseLeave += new System.EventHandler(this.pnlControlContainer_MouseLeave);
+			this.buttonClose.MouseEnter += new System.EventHandler(this.buttonClose_MouseEnter);
+			this.buttonClose.MouseLeave += new System.EventHandler(this.buttonClose_MouseLeave);
 			this.buttonClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonClose_MouseDown);
 			// 
 			// picIcon

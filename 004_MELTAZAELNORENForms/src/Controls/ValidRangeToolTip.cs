@@ -15,8 +15,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 
 		public ValidRangeToolTip()
 		{
-			// The unit defaults to mm. SetToolTips passes its own unit for each control and never
-			// reads this value.
+			// The unit defaults to mm. SetToolTips shows the ranges of NumTextBoxShaped in this unit.
 			measurementUnit = MeasurementUnit.mm;
 		}
 
@@ -64,7 +63,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		/// Leaves the tooltip untouched unless the minimum is at least 0 and the maximum is above
 		/// 0. A range of 0 to 0 therefore shows no tooltip.
 		/// </summary>
-		private void SetToolTipText(System.Windows.Forms.Control ctrl, int minValue, int maxValue, string msg, MeasurementUnit unit)
+		private void SetToolTipText(System.Windows.Forms.Control ctrl, double minValue, double maxValue, string msg, MeasurementUnit unit)
 		{
 			if (minValue >= 0 && maxValue > 0)
 			{
@@ -107,6 +106,18 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                     }
 				}
 			}
+		}
+
+		/// <summary>
+		/// A value in mm in MyUnit, to at most three decimals.
+		/// </summary>
+		private double FromMm(int mm)
+		{
+			if (measurementUnit == MeasurementUnit.cm)
+				return Math.Round(mm / 10.0, 3);
+			if (measurementUnit == MeasurementUnit.inch)
+				return Math.Round(mm / 25.4, 3);
+			return mm;
 		}
 
 		public void SetToolTips(System.Windows.Forms.Control.ControlCollection controls)
@@ -153,7 +164,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 						
 					else if (ctrl as NumTextBoxShaped != null)
 					{
-						SetToolTipText(((NumTextBoxShaped)ctrl).ToolTipControl,   (((NumTextBoxShaped)ctrl).MinValue),   (((NumTextBoxShaped)ctrl).MaxValue),   (((NumTextBoxShaped)ctrl).DisplayName),   MeasurementUnit.mm);
+						SetToolTipText(((NumTextBoxShaped)ctrl).ToolTipControl,   FromMm(((NumTextBoxShaped)ctrl).MinValue),   FromMm(((NumTextBoxShaped)ctrl).MaxValue),   (((NumTextBoxShaped)ctrl).DisplayName),   measurementUnit);
 					}
 				}
 			}
