@@ -963,8 +963,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		/// <summary>
 		/// Binds a list or combo to listContents, with Key as the value member and Value as the
 		/// display member. If it is already bound to that list, setting DataSource again would
-		/// change nothing. So the binding is suspended and resumed to refresh the items, and the
-		/// old position is put back. Events are muted meanwhile so the refresh raises no
+		/// change nothing. So the binding is refreshed to show the items, and the old position is
+		/// put back. Events are muted meanwhile so the refresh raises no
 		/// ActionOccurred. This path needs MainInterrogator to be set.
 		/// </summary>
 		private void BindControls()
@@ -1005,12 +1005,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				suspendCurrentValue=this.suspendValueChangeEvents;
 				this.suspendValueChangeEvents=true;
 				int position = mainInterrogator.BindingContext[this.listContents].Position;
-				this.mainInterrogator.BindingContext[this.listContents].SuspendBinding();
-					this.mainInterrogator.BindingContext[this.listContents].ResumeBinding();
+				((CurrencyManager)this.mainInterrogator.BindingContext[this.listContents]).Refresh();
 				this.mainInterrogator.BindingContext[this.listContents].Position = 
 					position;
 				this.suspendValueChangeEvents=suspendCurrentValue;
-			}//if already bound then the listBox values haven't been selected (because we need to call BindingSource.ResumeBinding)
+			}//if already bound then the listBox values haven't been selected (because we need to call CurrencyManager.Refresh)
 			//so we'll call it here
 		}//BindControls
 
@@ -1031,8 +1030,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				this.suspendValueChangeEvents=true;
 
 				int position = mainInterrogator.BindingContext[listContents].Position;
-				mainInterrogator.BindingContext[listContents].SuspendBinding();
-				mainInterrogator.BindingContext[listContents].ResumeBinding();
+				((CurrencyManager)mainInterrogator.BindingContext[listContents]).Refresh();
 				mainInterrogator.BindingContext[listContents].Position = position;
 			
 
