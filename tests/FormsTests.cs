@@ -90,15 +90,17 @@ namespace MELTAZA.ELNOREN.Tests
         public void RowSelectorSelectsItemsAlternativesAndMovesByKeyboard()
         {
             OBRowSelector row = new OBRowSelector { Width = 600, Height = 120 };
-            OBRowSelectorItem plain = row.AddItem("plain", "Plain", new Bitmap(40, 30), null);
-            OBRowSelectorItemGroup group = row.AddItemGroup("g1", "Hinge", new Bitmap(40, 30), null);
+            OBRowSelectorItem plain = row.AddItem("plain", "Plain", new Bitmap(300, 30), null);
+            OBRowSelectorItemGroup group = row.AddItemGroup("g1", "Hinge", new Bitmap(300, 30), null);
             OBRowSelectorItem second = group.AddItem("g2", "Free hinge", new Bitmap(40, 30), null);
             second.MiscText = "free";
+            row.AddItem("wide", "Wider than the row", new Bitmap(900, 30), null);
             List<OBRowSelectorItem> selected = new List<OBRowSelectorItem>();
             row.ItemSelected += (s, e) => selected.Add(e.WhichItem);
             using (Show(row))
             {
                 row.ShowItems();
+                Assert.Contains(All(row).OfType<Button>(), b => b.Enabled && b.Text == "4");
                 Input(plain, "OnKeyPress", new KeyPressEventArgs(' '));
                 Assert.Same(plain, row.SelectedItem);
 
@@ -132,6 +134,7 @@ namespace MELTAZA.ELNOREN.Tests
                 ListView list = All(form).OfType<ListView>().Single();
 
                 Assert.True(form.Visible);
+                Assert.True(form.TopMost);
                 Assert.Equal(new[] { "Free", "Locked" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 list.Items[0].Selected = true;
                 Application.DoEvents();
@@ -161,6 +164,10 @@ namespace MELTAZA.ELNOREN.Tests
                 note.AddImage(new List<IImages> { Photo("heel"), Photo("toe") });
                 TabControl noteTabs = All(note).OfType<TabControl>().Single();
                 Assert.Equal(new[] { "heel", "toe" }, noteTabs.TabPages.Cast<TabPage>().Skip(1).Select(t => t.Text));
+                note.NoteText = "Pressure mark";
+                Input(All(note).OfType<TextBox>().Single(), "OnKeyPress", new KeyPressEventArgs('!'));
+                Assert.Equal(1, changed);
+                Assert.True(note.Modified);
                 note.Clear();
                 Assert.Single(noteTabs.TabPages);
                 Assert.False(note.Modified);
@@ -301,7 +308,7 @@ namespace MELTAZA.ELNOREN.Tests
         {
             SplashScreenManager.ShowSplashScreen();
             SplashScreenManager.SetSplashStatus("Loading editors");
-            FrmSimpleSplash splash = Open<FrmSimpleSplash>();
+            FrmSimpleSplash splash = (FrmSimpleSplash)typeof(SplashScreenManager).GetField("frmSplash", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             for (int i = 0; i < 50 && !All(splash).Any(c => c.Text == "Loading editors"); i++)
                 Thread.Sleep(20);
             Assert.Contains(All(splash), c => c.Text == "Loading editors");
