@@ -84,13 +84,18 @@ namespace MELTAZA.ELNOREN.Forms
 
 			// The mask is created once. It is shown owned by the original owner, and then it
 			// becomes this dialog's owner, so the dialog stays above the mask and the mask stays
-			// above the window.
+			// above the window. Mono moves a shown form that changes owner into a hidden parent
+			// window, where it never shows; there the dialog keeps its owner and is raised above the
+			// mask once both are shown.
 			if (frmControlsMask == null)
 			{
 				frmControlsMask = new FrmControlsMask(TargetContainer);
 				frmControlsMask.Show(Owner);
 
-				Owner = frmControlsMask;
+				if (Type.GetType("Mono.Runtime") == null)
+					Owner = frmControlsMask;
+				else
+					BeginInvoke(new MethodInvoker(BringToFront));
 			}
 
 			// The mask is still created and still disables the controls; only its visible cover is
@@ -102,8 +107,8 @@ namespace MELTAZA.ELNOREN.Forms
 
 			SetFormLocation();
 
-			// Owner here is the mask whenever it was created above, so the dialog recentres
-			// whenever the mask moves or resizes.
+			// Owner here is the mask whenever it was made the owner above, so the dialog recentres
+			// whenever the mask (or, under Mono, the window) moves or resizes.
 			if (Owner != null)
 			{
 				Owner.ClientSizeChanged += new EventHandler(ParentForm_ClientSizeChanged);
