@@ -73,17 +73,18 @@ namespace Controls
             row.AddSeparator();
             row.AddTextItem("none", "None", "no joint");
             row.ShowItems();
-            Label chosen = Add(choices, new Label { AutoSize = true, Text = "Click a picture; Down on the group shows its alternatives." }, 10, 150);
+            Label chosen = Add(choices, new Label { AutoSize = true, Text = "Click a picture; the group's button or Down shows its alternatives. Click the band to open it." }, 10, 150);
             row.ItemSelected += (s, e) => chosen.Text = "Selected: " + e.WhichItem.DisplayName;
-            InterrogatorHandleDialog questions = Add(choices, new InterrogatorHandleDialog { HeaderText = "Strap (click to open)", Width = 300, ExpandedHeight = 230 }, 10, 180);
+            InterrogatorHandleDialog questions = Add(choices, new InterrogatorHandleDialog { HeaderText = "Strap", Width = 300, ExpandedHeight = 230 }, 10, 180);
             questions.Interrogator.AddInterrogatorControl(controlType.ctTextBox, "colour", "Colour", "", "black");
             questions.Interrogator.AddInterrogatorControl(controlType.ctCheckBox, "padded", "Padded", "", true);
             questions.Interrogator.LayoutControls();
+            questions.CollapseView();
             questions.Confirmed += (s, e) => { chosen.Text = "Strap: " + questions.Interrogator.GetControlValue("colour") + (true.Equals(questions.Interrogator.GetControlValue("padded")) ? ", padded" : ""); questions.CollapseView(); };
             questions.Cancelled += (s, e) => questions.CollapseView();
 
             // Notes: text with photos.
-            OBNote note = Add(notes, new OBNote { Dock = DockStyle.Fill, NoteText = "Notes for the technician" }, 0, 0);
+            Add(notes, new OBNote { Dock = DockStyle.Fill, NoteText = "Notes for the technician" }, 0, 0);
 
             // The control-modal dialog masks the pages until a button is pressed; the splash shows for two seconds.
             Button ask = Add(form, new Button { Text = "Finish job...", Width = 120 }, 10, 550);
