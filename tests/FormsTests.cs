@@ -29,11 +29,10 @@ namespace MELTAZA.ELNOREN.Tests
             return form;
         }
 
-        private static object Input(Control control, string handler, params object[] args)
+        private static void Input(Control control, string handler, params object[] args)
         {
-            object result = control.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(m => m.Name == handler && m.GetParameters().Length == args.Length).Invoke(control, args);
+            control.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(m => m.Name == handler && m.GetParameters().Length == args.Length).Invoke(control, args);
             Application.DoEvents();
-            return result;
         }
 
         private static IEnumerable<Control> All(Control parent)
