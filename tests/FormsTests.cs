@@ -408,7 +408,7 @@ namespace MELTAZA.ELNOREN.Tests
             {
                 new OBLabel { Text = "Label" }, new OBPanel { Text = "Panel" }, new OBLine(), new OBHeadedPanel(),
                 new OBFlipPanel(), new OBComboBox(), new OBPictureBox { Image = new Bitmap(20, 20) }, new OBCircularButton(),
-                new InfoButton(), new MobisGraphic(), new OBRowSelectorTextItem(), new InterrogatorHandle(),
+                new InfoButton(), new MobisGraphic(), new OBRowSelectorTextItem(), new OBRowSelectorSeparator(), new InterrogatorHandle(),
             };
             using (Show(controls))
             {
