@@ -347,7 +347,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			}
 			else
 			{
-				rtbDescription.Rtf = null;
+				rtbDescription.Clear();
 				rtbDescription.Text = item.Description;
 			}
 
@@ -357,7 +357,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			}
 			else
 			{
-				rtbNotes.Rtf = null;
+				rtbNotes.Clear();
 				rtbNotes.Text = item.Note;
 			}
 		}
