@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -50,6 +51,13 @@ namespace MELTAZA.ELNOREN.Tests
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
+        // Mono paints a control only inside the scans of its Region (libgdiplus gives none for an open figure).
+        private static bool ClipsCentre(Control control)
+        {
+            control.Refresh();
+            return control.Region.GetRegionScans(new Matrix()).Any(r => r.Contains(control.Width / 2, control.Height / 2));
+        }
+
         private static Images Photo(string name)
         {
             return new Images { Name = name, ImageBmp = new Bitmap(40, 30) };
@@ -69,6 +77,7 @@ namespace MELTAZA.ELNOREN.Tests
                 strip.TabChanging += (s, e) => e.Cancel = e.NewTabKey == "kafo";
                 strip.SelectTab("kafo");
 
+                Assert.True(ClipsCentre(strip.GetTab("kafo")));
                 Assert.Equal("afo", strip.CurrentTabKey);
                 Assert.Equal(new[] { "afo" }, changed);
                 Assert.False(strip.GetTab("kafo").Checked);
@@ -94,18 +103,29 @@ namespace MELTAZA.ELNOREN.Tests
             OBRowSelectorItem second = group.AddItem("g2", "Free hinge", new Bitmap(40, 30), null);
             second.MiscText = "free";
             row.AddItem("wide", "Wider than the row", new Bitmap(900, 30), null);
+            OBLabel none = All(row.AddTextItem("none", "None", "no joint")).OfType<OBLabel>().Single();
             List<OBRowSelectorItem> selected = new List<OBRowSelectorItem>();
             row.ItemSelected += (s, e) => selected.Add(e.WhichItem);
             using (Show(row))
             {
                 row.ShowItems();
                 Assert.Contains(All(row).OfType<Button>(), b => b.Enabled && b.Text == "4");
+                Assert.NotEqual(none.Parent.BackColor.ToArgb(), none.ForeColor.ToArgb());
                 Input(plain, "OnKeyPress", new KeyPressEventArgs(' '));
                 Assert.Same(plain, row.SelectedItem);
 
+                OBPictureBox picture = All(plain).OfType<OBPictureBox>().Single();
+                plain.AddStatusIcon(new StatusIcon("done", new Bitmap(8, 8), ContentAlignment.TopRight));
+                bool repainted = false;
+                picture.Invalidated += (s, e) => repainted = true;
+                plain.RemoveStatusIcon("done");
+                Assert.True(repainted);
+
                 Input(group, "OnKeyDown", new KeyEventArgs(Keys.Down));
                 FrmColumnSelector column = Open<FrmColumnSelector>();
-                Input(All(column).OfType<OBRowSelectorItem>().Single(), "OnKeyPress", new KeyPressEventArgs(' '));
+                OBRowSelectorItem alternative = All(column).OfType<OBRowSelectorItem>().Single();
+                Assert.Equal(column.ClientSize.Width - 24, alternative.Width);
+                Input(alternative, "OnKeyPress", new KeyPressEventArgs(' '));
                 Assert.Same(second, group.SelectedSubItem);
                 Assert.True(selected.SequenceEqual(new OBRowSelectorItem[] { plain, group }));
 
@@ -195,6 +215,15 @@ namespace MELTAZA.ELNOREN.Tests
                 dsNote.Clear();
                 Assert.Single(tabs.TabPages);
                 Assert.Empty(photos);
+            }
+
+            using (ShowImageForm viewer = new ShowImageForm { MyImage = new Bitmap(280, 184) })
+            {
+                viewer.Show();
+                Application.DoEvents();
+                PictureBox box = All(viewer).OfType<PictureBox>().Single();
+                Assert.Equal(280.0 / 184, (double)box.Width / box.Height, 1);
+                Assert.True(box.Width <= viewer.ClientSize.Width && box.Height <= viewer.ClientSize.Height);
             }
         }
 
@@ -294,6 +323,7 @@ namespace MELTAZA.ELNOREN.Tests
                 dialog.Show(owner);
                 Application.DoEvents();
                 Assert.False(box.Enabled);
+                Assert.True(ClipsCentre(dialog));
 
                 All(dialog).OfType<Button>().Single(b => b.Text == "No").PerformClick();
                 Application.DoEvents();
@@ -321,11 +351,12 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void MeasurementBoxesStoreMillimetresAndCheckRanges()
         {
-            NumTextBoxShaped length = new NumTextBoxShaped { DisplayName = "Length", MinValue = 5, MaxValue = 40, IsRequired = true };
+            NumTextBoxShaped length = new NumTextBoxShaped { DisplayName = "Length", MinValue = 5, MaxValue = 40, IsRequired = true, Shape = OBControlShape.Trapezium };
             FootMeasure foot = new FootMeasure();
             NumericTextBox count = new NumericTextBox();
             using (Form form = Show(length, foot, count))
             {
+                Assert.True(ClipsCentre(length));
                 Assert.False(length.ValueValid);
                 length.Text = "25.4";
                 length.DisplayUnit = MeasurementUnit.Inches;
@@ -404,9 +435,14 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SmallDisplayControlsAreCreatedAndPainted()
         {
+            OBLabel label = new OBLabel { Text = "Label" };
+            OBPanel panel = new OBPanel { Text = "Panel" };
+            OBLine line = new OBLine { Point2 = new Point(100, 100) };
+            Panel khaki = new Panel { BackColor = Color.Khaki };
+            khaki.Controls.Add(label);
             Control[] controls =
             {
-                new OBLabel { Text = "Label" }, new OBPanel { Text = "Panel" }, new OBLine(), new OBHeadedPanel(),
+                khaki, panel, line, new OBHeadedPanel(),
                 new OBFlipPanel(), new OBComboBox(), new OBPictureBox { Image = new Bitmap(20, 20) }, new OBCircularButton(),
                 new InfoButton(), new MobisGraphic(), new OBRowSelectorTextItem(), new OBRowSelectorSeparator(), new InterrogatorHandle(),
             };
@@ -414,6 +450,11 @@ namespace MELTAZA.ELNOREN.Tests
             {
                 foreach (Control c in controls)
                     c.DrawToBitmap(new Bitmap(Math.Max(1, c.Width), Math.Max(1, c.Height)), new Rectangle(Point.Empty, c.Size));
+                Bitmap text = new Bitmap(label.Width, label.Height);
+                label.DrawToBitmap(text, new Rectangle(Point.Empty, label.Size));
+                Assert.Equal(Color.Khaki.ToArgb(), text.GetPixel(label.Width - 1, label.Height - 1).ToArgb());
+                Assert.True(ClipsCentre(panel));
+                Assert.True(ClipsCentre(line));
             }
         }
     }

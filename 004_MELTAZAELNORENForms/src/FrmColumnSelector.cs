@@ -168,6 +168,8 @@ namespace MELTAZA.ELNOREN.Forms
 		public void Position(System.Windows.Forms.Control anchorControl)
 		{
 			Width=anchorControl.Width+12;
+			// Mono does not yet stretch the anchored panel here, so the rows below get its width.
+			panelContents.Width=ClientSize.Width;
 			StartPosition = FormStartPosition.Manual;
 			
 			int screenCeiling = Screen.FromControl(anchorControl).WorkingArea.Top + Screen.FromControl(anchorControl).WorkingArea.Height;

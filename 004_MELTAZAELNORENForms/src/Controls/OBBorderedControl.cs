@@ -184,6 +184,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             gp.AddArc(rc.Width - this.CornerDiameter, rc.Top, this.CornerDiameter, this.CornerDiameter, 270, 90);
             gp.AddLine(rc.Width, rc.Top + this.cornerRadius, rc.Width, rc.Height - this.cornerRadius);
             gp.AddArc(rc.Width - this.CornerDiameter, rc.Height - this.CornerDiameter, this.CornerDiameter, this.CornerDiameter, 0, 90);
+            gp.CloseFigure();
 
             return gp;
         }

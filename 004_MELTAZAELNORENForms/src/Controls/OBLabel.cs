@@ -90,9 +90,12 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 
 		/// <summary>
 		/// Left empty so nothing erases the area, and whatever the parent painted there shows
-		/// through the text.
+		/// through the text. Mono ignores WS_EX_TRANSPARENT, so there the background is painted,
+		/// which for a Transparent BackColor is the parent's.
 		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs pevent) {
+			if ( System.Type.GetType("Mono.Runtime") != null )
+				base.OnPaintBackground(pevent);
 		}	// End OnPaintBackground
 
 

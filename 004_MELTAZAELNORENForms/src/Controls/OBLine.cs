@@ -230,6 +230,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 			linePath.AddLine(regionPoint2, regionPoint3);
 			linePath.AddLine(regionPoint3, regionPoint4);
 			linePath.AddLine(regionPoint4, regionPoint1);
+			linePath.CloseFigure();
 
 			totalPath.AddPath(linePath, true);
 			Region = new Region(totalPath);

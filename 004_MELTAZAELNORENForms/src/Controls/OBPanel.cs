@@ -170,6 +170,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			ButtonPath.AddLine(cornerSize, this.Height, 0, Bottom - cornerSize);
 			ButtonPath.AddLine(0, Bottom - cornerSize, 0, cornerSize);
 			ButtonPath.AddLine(0, cornerSize, cornerSize, 0);
+			ButtonPath.CloseFigure();
 			
 			// Create your Region using the GraphicsPath object
 			RoundedButtonPath.AddPath( ButtonPath, false);

@@ -91,6 +91,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                     if (icon.Name == iconName)
                     {
                         this.StatusIcons.RemoveAt(i);
+                        this.Invalidate();
                         return;
                     }
                     i++;
@@ -1009,6 +1010,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                     p.AddLine(rc.Right, rc.Bottom, rc.Width / 2, rc.Bottom);
                 }
             }
+            p.CloseFigure();
 
             return p;
         }

@@ -84,7 +84,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 return;
             }
 
-            lblTextItem.ForeColor = SystemColors.ControlText;
+            lblTextItem.ForeColor = SelectedForeColor;
         }
 
         protected override void ShowUnselected()
@@ -97,9 +97,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 return;
             }
 
-            // Unselected text takes SelectedForeColor, so the highlight colour marks the entries
-            // not currently chosen.
-            lblTextItem.ForeColor = SelectedForeColor;
+            lblTextItem.ForeColor = SystemColors.ControlText;
         }
     }
 }

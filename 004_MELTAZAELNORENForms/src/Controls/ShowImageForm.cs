@@ -38,6 +38,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			fileDialogFilter += "WMF Files (*.wmf)|*.wmf";
 			fileDialogTitle = "Save Image";
 			this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+			// Fitted again once AutoScale has scaled the form and the box on Load.
+			this.Load += new System.EventHandler(this.ShowImageForm_Resize);
 		}
 
 		/// <summary>

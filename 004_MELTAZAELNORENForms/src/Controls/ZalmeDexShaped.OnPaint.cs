@@ -189,6 +189,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			r.AddLine(rect.Right,0,rect.Right - 5,rect.Bottom);
 			r.AddLine(rect.Right - 5,rect.Bottom,0,rect.Bottom);	
 			r.AddLine(0,rect.Bottom,5,0);
+			r.CloseFigure();
 			
 			return r;
 		}
@@ -245,6 +246,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			r.AddLine(rect.Right - 5,0,rect.Right,rect.Bottom);
 			r.AddLine(rect.Right,rect.Bottom,0,rect.Bottom);	
 			r.AddLine(0,rect.Bottom,5,0);								
+			r.CloseFigure();
 			
 			return r;
 		}	
