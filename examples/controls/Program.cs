@@ -67,7 +67,9 @@ namespace Controls
 
             // Choices: a row of pictures with a group of alternatives, and a question band.
             OBRowSelector row = Add(choices, new OBRowSelector { RowTitle = "Ankle joint", Size = new Size(700, 130) }, 10, 10);
-            row.AddItem("rigid", "Rigid", Picture("rigid", Color.LightSteelBlue), null).TooltipAddContentItem("Rigid", "No ankle motion.", "");
+            OBRowSelectorItem rigid = row.AddItem("rigid", "Rigid", Picture("rigid", Color.LightSteelBlue), null);
+            rigid.TooltipHeader = "Ankle joint";
+            rigid.TooltipAddContentItem("Rigid", "No ankle motion.", "");
             OBRowSelectorItemGroup hinge = row.AddItemGroup("free", "Free hinge", Picture("free", Color.LightGreen), null);
             hinge.AddItem("stop", "Plantar stop", Picture("stop", Color.Khaki), null).MiscText = "with stop";
             row.AddSeparator();

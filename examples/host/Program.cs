@@ -5,7 +5,7 @@
 // When the window is closed (-close: as soon as it is shown), the editor's values are validated, the
 // invalid elements printed, the values saved to the job data and the job values printed, NAME=VALUE.
 // -print then runs the AFO print job (measurement sheet and device view, with the image FILE) and
-// prints each report's labels, NAME: TEXT.
+// prints each report's labels, NAME: TEXT, and image boxes, NAME: image WxH (pixels) in WxH (inches).
 using System;
 using System.Globalization;
 using System.IO;
@@ -103,7 +103,8 @@ namespace Host
 
         /// <summary>
         /// Asks the editor for its printable report, then has the AFO print job (created by name, as
-        /// the product creates none) prepare the sheet and the device view and prints their labels.
+        /// the product creates none) prepare the sheet and the device view and prints their labels
+        /// and image boxes.
         /// </summary>
         static void Print(IEditor editor, DataBlob blob, string language)
         {
@@ -119,6 +120,9 @@ namespace Host
                 foreach (ReportControl control in job.PrintReport.ReportControls(report.ReportName).Values)
                     if (!control.IsImage)
                         Console.WriteLine(control.Name + ": " + control.Text);
+                    else
+                        Console.WriteLine(control.Name + ": " + (control.Image == null ? "no image" : "image " + control.Image.Width + "x" + control.Image.Height)
+                            + " in " + control.Width.ToString("0.###", CultureInfo.InvariantCulture) + "x" + control.Height.ToString("0.###", CultureInfo.InvariantCulture));
             }
         }
 
