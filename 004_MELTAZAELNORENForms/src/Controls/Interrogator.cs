@@ -279,12 +279,22 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 //Remove all children from the hashtable also
                 foreach (InterrogatorControl child in ((InterrogatorControl)interrogatorControls[controlName]).ChildControls)
                 {
+                    RemoveChildrenFromTable(child);
                     interrogatorControls.Remove(child.ControlName);
                 }
                 //Remove this interrogator control from the hashtable
                 interrogatorControls.Remove(controlName);
                 //Remove this interrogator control from the main collection (will cause all child controls to be removed)
                 mainControl.RemoveInterrogatorControl(controlName);
+            }
+        }
+
+        private void RemoveChildrenFromTable(InterrogatorControl parent)
+        {
+            foreach (InterrogatorControl child in parent.ChildControls)
+            {
+                RemoveChildrenFromTable(child);
+                interrogatorControls.Remove(child.ControlName);
             }
         }
 
