@@ -171,7 +171,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				double returnValue = 0;
 					
 				if (base.Text.Trim().Length > 0 && ValidateStringNumber(base.Text)) 
-					returnValue = System.Convert.ToDouble(base.Text);
+					double.TryParse(base.Text, out returnValue);
 				
 				return returnValue;
 			}
@@ -197,7 +197,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				int returnValue = 0;
 					
 				if (base.Text.Trim().Length > 0 && ValidateStringNumber(base.Text)) 
-					returnValue = System.Convert.ToInt32(base.Text);
+					returnValue = System.Convert.ToInt32(Math.Truncate(TextAsDouble));
 				
 				return returnValue;
 			}
