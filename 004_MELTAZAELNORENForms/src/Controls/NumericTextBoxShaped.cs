@@ -286,7 +286,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 double returnValue = 0;
 
                 if (base.Text.Trim().Length > 0 && ValidateStringNumber(base.Text))
-                    returnValue = System.Convert.ToDouble(base.Text);
+                    double.TryParse(base.Text, out returnValue);
 
                 return returnValue;
             }
