@@ -106,7 +106,10 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 Region reg = new Region(gp);
                 // Clipping the control to the rounded path stops the corners from being painted or
                 // taking mouse hits.
-                this.Region = reg;
+                if (this.Region == null || !this.Region.Equals(reg, g))
+                    this.Region = reg;
+                else
+                    reg.Dispose();
 
                 // Shifted and shrunk by a pixel so the 2 px pen stays largely inside the clipped
                 // region.
@@ -122,7 +125,10 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;                
                 Region reg = new Region(new Rectangle(0, 0, this.Width, this.Height));
-                this.Region = reg;
+                if (this.Region == null || !this.Region.Equals(reg, g))
+                    this.Region = reg;
+                else
+                    reg.Dispose();
                 Rectangle r = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
                 using (Pen borderPen = new System.Drawing.Pen(borderColor, 2))
                 {
