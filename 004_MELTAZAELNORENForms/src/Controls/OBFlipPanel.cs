@@ -78,7 +78,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
         private void FlipComponents(FlipStatus targetSide)
         {
             // Hidden while the controls move so they are not repainted one at a time.
-            this.Visible = false;
+            bool wasVisible = this.Visible;
+            if (wasVisible)
+            {
+                this.Visible = false;
+            }
             if (targetSide != flip)
             {
                 if (!this.initialisingFromDesigner)
@@ -101,7 +105,10 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             {
                 this.BackgroundImage = rightImage;
             }
-            this.Visible = true;
+            if (wasVisible)
+            {
+                this.Visible = true;
+            }
         }
         public FlipStatus Flip
         {
