@@ -1007,7 +1007,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             if (e.Cancel)
             {
                 preventTabEvents = true;
-                selectedTab.Checked = true;
+                if (selectedTab != null)
+                    selectedTab.Checked = true;
                 newTab.Checked = false;
                 preventTabEvents = false;
             }
@@ -1045,7 +1046,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
         {
             bool performedReposition = false; 
 
-            if (targetButton != null && targetButton.Parent == this.pnlDynamicTabs)
+            if (targetButton != null && targetButton.Parent == this.pnlDynamicTabs && targetButton.Visible)
             {
                 // Scrolls left until the tab's left edge is at 0 or beyond.
                 while (targetButton.Left < 0)
