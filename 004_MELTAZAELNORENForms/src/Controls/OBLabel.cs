@@ -140,9 +140,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 							// Text wraps at the padded width, so only the height decides whether
 							// it fits.
 							Size sz = g.MeasureString(Text, f, ClientRectangle.Width - paddingRight, s).ToSize();
-							if ( sz.Height > ClientSize.Height - paddingBottom )
+							if ( sz.Height > ClientSize.Height - paddingBottom ) {
+								Font old = f;
 								f = new Font(f.FontFamily, f.Size - 1, f.Style);
-							else
+								old.Dispose();
+							} else
 								isGood = true;
 						} else
 							isGood = true;
@@ -223,6 +225,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 				}
 
 			s.Dispose();
+			if ( !object.ReferenceEquals(f, Font) )
+				f.Dispose();
 		}	// End OnPaint
 
 		
@@ -237,7 +241,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 			}
 			set {
 				base.Text = value;
-				Invalidate();
+				InvalidateEx();
 			}
 		}	// End Text property
 
