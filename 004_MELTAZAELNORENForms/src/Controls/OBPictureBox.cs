@@ -1034,9 +1034,15 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 
             System.Drawing.Drawing2D.GraphicsPath p = GetGraphicPath(rc);
 
-            g.FillPath(Brushes.Gray, p);
+            using (SolidBrush sb = new SolidBrush(clrDisabledBackground))
+            {
+                g.FillPath(sb, p);
+            }
             
-            DrawBorder(g, Pens.DarkBlue, BorderRectangle);
+            using (Pen pen = new Pen(clrDisabledBorder))
+            {
+                DrawBorder(g, pen, BorderRectangle);
+            }
 
             p.Dispose();
         }
@@ -1048,9 +1054,15 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 
             System.Drawing.Drawing2D.GraphicsPath p = GetGraphicPath(rc);
 
-            g.FillPath(Brushes.White, p);
+            using (SolidBrush sb = new SolidBrush(clrBackgroundPressed))
+            {
+                g.FillPath(sb, p);
+            }
 
-            DrawBorder(g, Pens.White, BorderRectangle);
+            using (Pen pen = new Pen(clrBorderPressed))
+            {
+                DrawBorder(g, pen, BorderRectangle);
+            }
 
             p.Dispose();
         }
