@@ -107,14 +107,14 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		private int CalculateCurrentValue(int minValue, int maxValue, int currVal )
 		{
 			double calculatedValue = Convert.ToDouble( currVal );
-			if (trackBar1.Maximum > 0)
+			if (trackBar1.Maximum > trackBar1.Minimum)
 			{
-				// Scales the old position by the old Maximum, so this must run before the range
+				// Scales the old position by the old range, so this must run before the range
 				// changes. Position 3 of 6 rescaled to a maximum of 100 gives 50.
-				calculatedValue = ( maxValue * calculatedValue ) / trackBar1.Maximum;
+				calculatedValue = minValue + ( ( maxValue - minValue ) * ( calculatedValue - trackBar1.Minimum ) ) / ( trackBar1.Maximum - trackBar1.Minimum );
 			}
             // Midpoint rounding to even: 2.5 becomes 2, and 3.5 becomes 4.
-            return Convert.ToInt32(System.Math.Round(calculatedValue, 0, System.MidpointRounding.ToEven));
+            return System.Math.Min(maxValue, System.Math.Max(minValue, Convert.ToInt32(System.Math.Round(calculatedValue, 0, System.MidpointRounding.ToEven))));
 		}
 
 		#endregion
