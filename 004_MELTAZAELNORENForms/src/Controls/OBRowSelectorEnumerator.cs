@@ -89,7 +89,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 						subGroupEnumerator = (OBRowSelectorEnumerator)((OBRowSelectorItemGroup)items[currentPos]).GetEnumerator();
 
 						//Move into the first element of the Sub-Group
-						subGroupEnumerator.MoveNext();
+						if(!subGroupEnumerator.MoveNext())
+						{
+							subGroupEnumerator = null;
+							return MoveNext();
+						}
 					}
 
 					return true;
