@@ -630,7 +630,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                         // width is adjusted, by adding the left and right borders.
                         if (InColumn)
                         {
-                            this.Height = this.UnselectedImage.Height + (this.PicItem.Height * 2);
+                            this.Height = this.UnselectedImage.Height + (this.PicItem.Top * 2);
                         }
                         else
                         {
