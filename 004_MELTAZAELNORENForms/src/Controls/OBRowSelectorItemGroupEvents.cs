@@ -63,11 +63,10 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 					{
 						retVal = ( ( OBRowSelectorItem ) x ).DisplayName.CompareTo( ( ( OBRowSelectorItem ) y ).DisplayName );
 					}
-					// Equal names, or a missing name, never yield 0. In that case x is reported as
-					// greater, so even an item compared with itself returns 1.
-					if ( retVal == 0 )
+					// A missing name sorts after a present one; two missing names compare equal.
+					else
 					{
-						retVal = 1;
+						retVal = ( ( ( OBRowSelectorItem )x ).DisplayName == null ).CompareTo( ( ( OBRowSelectorItem )y ).DisplayName == null );
 					}
 				}
 
