@@ -204,11 +204,15 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                         }
                         else if (String.Compare(ext, ".wmf", true) == 0)
                         {
-                            f = ImageFormat.Wmf;
+                            // No WMF encoder is available, so this format cannot be written.
+                            f = null;
                         }
                         try
                         {
-                            b.Save(fileDialog.FileName, f);
+                            if (f != null)
+                                b.Save(fileDialog.FileName, f);
+                            else
+                                MessageBox.Show(this, "Images cannot be saved in WMF format.", this.fileDialogTitle);
                         }
                         catch (Exception ex)
                         {
