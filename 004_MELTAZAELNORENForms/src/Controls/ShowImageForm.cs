@@ -243,11 +243,15 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 						}
 						else if (string.Compare(FileExt, ".wmf",true) ==0)
 						{
-							imgFormat = ImageFormat.Wmf;
+							// No WMF encoder is available, so this format cannot be written.
+							imgFormat = null;
 						}
 						try
 						{
-							imgExport.Save(dlgSaveFile.FileName, imgFormat);  
+							if (imgFormat != null)
+								imgExport.Save(dlgSaveFile.FileName, imgFormat);  
+							else
+								MessageBox.Show(this, "Images cannot be saved in WMF format.", fileDialogTitle);
 						}
 						catch (Exception error)
 						{
