@@ -281,7 +281,10 @@ namespace MELTAZA.ELNOREN.Forms
             frmSplash.ShowInTaskbar = ShowInTaskbar;
             // Runs the form's message loop on this thread until it closes.
             frmSplash.ShowDialog();
-            frmSplash = null;
+            lock (SplashScreenManager.invokeLock)
+            {
+                frmSplash = null;
+            }
         }
 
         private static void frmSplash_HandleCreated(object sender, EventArgs e)
