@@ -897,8 +897,12 @@ namespace MELTAZA.ELNOREN.Tools
             //all clients out of the water because of problems writing to a configuration file.
             catch (IOException exc)
             {
-                // Only IOException is caught; for example UnauthorizedAccessException from a
-                // protected folder reaches the caller.
+                // IOException and UnauthorizedAccessException, for example from a protected
+                // folder, are logged so the current-user file is still written.
+                ObdeRen.WriteSDTSLog("WriteSettings", exc.Message);
+            }
+            catch (UnauthorizedAccessException exc)
+            {
                 ObdeRen.WriteSDTSLog("WriteSettings", exc.Message);
             }
 
