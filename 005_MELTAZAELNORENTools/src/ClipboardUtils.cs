@@ -49,12 +49,12 @@ namespace MELTAZA.ELNOREN.Tools
         {
             //Initialize the variables
             Object retVal = null;
-            // GetDataObject can return null when nothing is available, and the next line does not
-            // check for it.
+            // GetDataObject can return null when nothing is available, so the next check
+            // allows for it.
             IDataObject cpPatient = Clipboard.GetDataObject();
 
             //If the specified format is found from the clipboard
-            if (cpPatient.GetDataPresent(format))
+            if (cpPatient != null && cpPatient.GetDataPresent(format))
             {
                 //Get the patient data of the specified data format
                 retVal = cpPatient.GetData(format);
