@@ -72,7 +72,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 OnDrawBorder(e.Graphics);
 
                 // The region is set after painting, so only the circle takes clicks and shows.
-                this.Region = new Region(GetGraphicPath(r));
+                Region reg = new Region(GetGraphicPath(r));
+                if (this.Region == null || !this.Region.Equals(reg, e.Graphics))
+                    this.Region = reg;
+                else
+                    reg.Dispose();
                 e.Graphics.SmoothingMode = oldsm;
             }
         }

@@ -25,7 +25,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             if (r != null)
                 g.FillPath(new SolidBrush(this.BorderColor), r);
             //设置裁切区域
-            this.Region = GetBorderRegion();
+            Region reg = GetBorderRegion();
+            if (this.Region == null || !this.Region.Equals(reg, g))
+                this.Region = reg;
+            else
+                reg.Dispose();
         }
 
         /// <summary>
