@@ -91,6 +91,11 @@ namespace MELTAZA.ELNOREN.Tests
                 strip.Caption = "Smith | AFO";
                 strip.ShowDirtyIndicator = true;
                 Assert.Contains(All(strip), c => c.Text == "Smith | AFO*");
+
+                strip.ClearEditorTabs();
+                strip.AddEditorTab("kafo", "KAFO");
+                strip.SelectTab("kafo");
+                Assert.Equal("", strip.CurrentTabKey);
             }
         }
 
@@ -246,6 +251,8 @@ namespace MELTAZA.ELNOREN.Tests
                 slider.SliderMoves += (s, position, ctl) => ((OBReductionCtl)ctl).MyValue = position;
                 slider.SetSliderMinMax(0, 200);
                 Assert.Equal(0, reduction.MyValue);
+                slider.SetSliderMinMax(10, 20);
+                Assert.Equal(10, reduction.MyValue);
             }
         }
 
@@ -290,6 +297,10 @@ namespace MELTAZA.ELNOREN.Tests
                 Assert.Equal("Jones", questions.GetControlValue("name"));
                 ((ListBox)sides.TargetControl).SelectedIndex = 1;
                 Assert.Equal(new object[] { "Right" }, sides.GetCheckedListItems());
+                questions.AddInterrogatorControl(controlType.ctFrame, "inner", "Inner", "frame");
+                questions.AddInterrogatorControl(controlType.ctCheckBox, "pad", "Pad", "inner", false);
+                questions.RemoveInterrogatorControl("frame");
+                Assert.False(questions.ContainsInterrogatorControl("pad"));
 
                 int confirmed = 0, cancelled = 0;
                 dialog.Confirmed += (s, e) => confirmed++;
@@ -386,6 +397,10 @@ namespace MELTAZA.ELNOREN.Tests
                 Input(inner, "OnKeyPress", digit);
                 Assert.True(letter.Handled);
                 Assert.False(digit.Handled);
+                inner.Text = "7.5";
+                Assert.Equal(7, count.TextAsInt);
+                inner.Text = ".";
+                Assert.Equal(0, count.TextAsDouble);
             }
         }
 
