@@ -11,7 +11,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
     /// <summary>
     /// Summary description for NumTextBoxShaped.
     /// </summary>
-    public class NumTextBoxShaped : ZalmeDexShaped
+    public class NumTextBoxShaped : OBTextBoxShaped
     {
         /// <summary>
         /// Set by KeyDown and cleared in TextChanged, so only text changes that follow a key press
@@ -468,7 +468,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 
         private void txtTarget_TextChanged(object sender, EventArgs e)
         {
-            ZalmeDex txtSender = sender as ZalmeDex;
+            OBTextBox txtSender = sender as OBTextBox;
             if (txtSender != null)
             {
                 if (keyPressed)
@@ -487,7 +487,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             // Subscribers see the text before a non-positive value is cleared.
             this.OnValidating(e);
 
-            ZalmeDex txtSender = sender as ZalmeDex;
+            OBTextBox txtSender = sender as OBTextBox;
             if (txtSender != null)
             {
                 if (ToDouble(txtSender.Text, this.Shape) <= 0 && !zeroValueAllowed)

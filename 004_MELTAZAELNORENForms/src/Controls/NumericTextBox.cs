@@ -10,7 +10,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 	/// <summary>
 	/// Summary description for NumericTextBox.
 	/// </summary>
-	public class NumericTextBox : ZalmeDexShaped
+	public class NumericTextBox : OBTextBoxShaped
 	{
         //=============================================================================
 		private bool	allowValidation;
@@ -39,7 +39,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			oldValue         = string.Empty;
 			base.Text        = string.Empty;
 
-			this.txtTarget.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ZalmeDex_KeyPress);
+			this.txtTarget.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OBTextBox_KeyPress);
 			this.EnabledChanged += new System.EventHandler(this.NumericTextBox_EnabledChanged);
 		}
 	
@@ -311,9 +311,9 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		}
 
 		/// <summary>
-		/// ZalmeDex_KeyPress
+		/// OBTextBox_KeyPress
 		/// </summary>
-		private void ZalmeDex_KeyPress(object sender, KeyPressEventArgs e)
+		private void OBTextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			TextBox textBox = (TextBox)sender;
 

@@ -9,7 +9,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 	/// <summary>
 	/// Summary description for NumericTextBox.
 	/// </summary>
-	public class NumericTextBoxShaped : ZalmeDexShaped
+	public class NumericTextBoxShaped : OBTextBoxShaped
 	{
 		#region Class Variables
 		private bool	userConfirm;
@@ -43,7 +43,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             oldValue = string.Empty;
             base.Text = string.Empty;
 
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ZalmeDex_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OBTextBox_KeyPress);
             this.EnabledChanged += new System.EventHandler(this.NumericTextBoxShaped_EnabledChanged);
 
             // Event Handler Support
@@ -458,13 +458,13 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		}
 
 		/// <summary>
-		/// ZalmeDex_KeyPress
+		/// OBTextBox_KeyPress
 		/// </summary>
-		private void ZalmeDex_KeyPress(object sender, KeyPressEventArgs e)
+		private void OBTextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// The sender must be an ZalmeDexShaped, otherwise the cast throws
+			// The sender must be an OBTextBoxShaped, otherwise the cast throws
 			// InvalidCastException.
-			ZalmeDexShaped textBox = (ZalmeDexShaped)sender;
+			OBTextBoxShaped textBox = (OBTextBoxShaped)sender;
 			
 			// Once three characters are present the text is saved as OldText before the key
 			// applies.

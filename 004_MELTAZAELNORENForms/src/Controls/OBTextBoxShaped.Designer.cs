@@ -1,6 +1,6 @@
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
-    partial class ZalmeDexShaped
+    partial class OBTextBoxShaped
     {
         #region 组件设计器生成的代码
 
@@ -10,7 +10,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            txtTarget = new MELTAZA.ELNOREN.Forms.Controls.ZalmeDex();
+            txtTarget = new MELTAZA.ELNOREN.Forms.Controls.OBTextBox();
             this.SuspendLayout();
             // 
             // txtTarget
@@ -26,11 +26,11 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             this.txtTarget.Leave += new System.EventHandler(this.txtTarget_Leave);
             this.txtTarget.Enter += new System.EventHandler(this.txtTarget_Enter);
             // 
-            // ZalmeDexShaped
+            // OBTextBoxShaped
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.txtTarget);
-            this.Name = "ZalmeDexShaped";
+            this.Name = "OBTextBoxShaped";
             this.Size = new System.Drawing.Size(80, 36);
             this.ResumeLayout(false);
             this.PerformLayout();

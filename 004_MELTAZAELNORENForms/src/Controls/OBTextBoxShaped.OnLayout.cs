@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
-    partial class ZalmeDexShaped : UserControl
+    partial class OBTextBoxShaped : UserControl
     {
         /// <summary>
         /// Insets the inner box so text stays clear of arrow tips and the Angle marker; Angle keeps

@@ -5,12 +5,12 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 	/// <summary>
 	/// Text box that selects all of its text when it receives focus.
 	/// </summary>
-	public class ZalmeDex : System.Windows.Forms.TextBox
+	public class OBTextBox : System.Windows.Forms.TextBox
 	{
 		private bool selectTextOnEnter;
 		private bool isEntered;
 
-		public ZalmeDex()
+		public OBTextBox()
 		{
 			this.selectTextOnEnter = true;
 			this.isEntered = false;

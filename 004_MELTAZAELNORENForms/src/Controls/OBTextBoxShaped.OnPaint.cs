@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
-    partial class ZalmeDexShaped : UserControl
+    partial class OBTextBoxShaped : UserControl
     {
         /// <summary>
         /// Paint order: fill with BackColor, outline with a 1 px pen, then fill any marker in

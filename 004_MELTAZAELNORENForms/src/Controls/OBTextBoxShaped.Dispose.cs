@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
-    public partial class ZalmeDexShaped: UserControl
+    public partial class OBTextBoxShaped: UserControl
     {
         /// <summary>
         /// The base call also disposes child controls, including txtTarget.

@@ -6,7 +6,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
-    public partial class ZalmeDexShaped : UserControl
+    public partial class OBTextBoxShaped : UserControl
     {
         /// <summary>
         /// Wraps a borderless inner text box and paints the chosen shape around it. Most properties
@@ -17,7 +17,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
         private Color borderColor;
         private bool allowZeroValue;
         private IContainer components;
-        protected ZalmeDex txtTarget;
+        protected OBTextBox txtTarget;
         private OBControlShape targetShape;
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             }
         }
 
-        public ZalmeDexShaped()
+        public OBTextBoxShaped()
         {
             // Must run first: the BackColor setter below writes txtTarget.BackColor, which is
             // still null until InitializeComponent creates it.
