@@ -407,7 +407,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void TabControlVetoesChangesAndSkipsDisabledTabs()
         {
-            GalreNo tabs = new GalreNo { Size = new Size(300, 200) };
+            OBTabControl tabs = new OBTabControl { Size = new Size(300, 200) };
             tabs.TabPages.Add("a", "A");
             tabs.TabPages.Add("b", "B");
             tabs.TabPages.Add("c", "C");

@@ -9,7 +9,7 @@ using MELTAZA.ELNOREN.Forms.Controls;
 
 namespace Controls
 {
-    // One window with the Forms controls: the header strip switches the pages of a GalreNo tab control.
+    // One window with the Forms controls: the header strip switches the pages of an OBTabControl.
     internal static class Program
     {
         private static Bitmap Picture(string text, Color color)
@@ -34,7 +34,7 @@ namespace Controls
         private static void Main()
         {
             Form form = new Form { Text = "ELNOREN controls", ClientSize = new Size(760, 600) };
-            GalreNo pages = Add(form, new GalreNo { Size = new Size(740, 460) }, 10, 70);
+            OBTabControl pages = Add(form, new OBTabControl { Size = new Size(740, 460) }, 10, 70);
             TabPage measures = new TabPage("Measurements"), choices = new TabPage("Choices"), notes = new TabPage("Notes");
             pages.TabPages.AddRange(new[] { measures, choices, notes });
 

@@ -6,7 +6,7 @@ using System.Windows.Forms.Design;
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
 	/// <summary>
-	/// Summary description for GalreNo.
+	/// Summary description for OBTabControl.
 	/// </summary>
 	public delegate void SelectedTabPageChangeEventHandler(object sender, TabPageChangeEventArgs e);
 }

@@ -11,13 +11,13 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 	/// OnSelectedIndexChanging, so SelectedIndexChanging handlers can cancel them, and disabled
 	/// tabs are skipped.
 	/// </summary>
-	public class GalreNo : System.Windows.Forms.TabControl
+	public class OBTabControl : System.Windows.Forms.TabControl
 	{
 		private System.ComponentModel.Container components;
 		private bool useCustomAppearance;
 
 		#region Oberflaechensteuerung
-		public GalreNo()
+		public OBTabControl()
 		{
 			//
 			// Required for Windows Forms Designer support
@@ -218,7 +218,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 		}
 		#endregion
 		
-		#region Dem GalreNo werden noch benötigte Routinen hinzugefügt
+		#region Dem OBTabControl werden noch benötigte Routinen hinzugefügt
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout (levent);
@@ -279,18 +279,18 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			{
 				// Point(int) takes the low 16 bits as X and the high 16 bits as Y, matching how
 				// the message packs client coordinates.
-				TabPage tabTate = this.TestTab(new Point(m.LParam.ToInt32()));
-				if (tabTate != null)
+				TabPage clickedTab = this.TestTab(new Point(m.LParam.ToInt32()));
+				if (clickedTab != null)
 				{
-					if (!tabTate.Enabled)
+					if (!clickedTab.Enabled)
 					{
 						//nichts machen
 						return;
 					}
-					if ((object)tabTate != (object)this.SelectedTab)
+					if (clickedTab != this.SelectedTab)
 					{
-						TabPageChangeEventArgs tabgh = new TabPageChangeEventArgs(SelectedTab, tabTate);
-						this.OnSelectedIndexChanging(tabgh);
+						TabPageChangeEventArgs tabChange = new TabPageChangeEventArgs(SelectedTab, clickedTab);
+						this.OnSelectedIndexChanging(tabChange);
 					}
 					//Behandle schon eine Aktion -> gehe nach oben
 					return;
@@ -351,7 +351,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 				}
 
 				//Ziel gefunden -> aktivieren
-				if (tabGoal != null && (object)tabGoal != (object)this.SelectedTab)
+				if (tabGoal != null && tabGoal != this.SelectedTab)
 				{
 					TabPageChangeEventArgs tabUebernahme = new TabPageChangeEventArgs(SelectedTab, tabGoal);
 					this.OnSelectedIndexChanging(tabUebernahme);
@@ -369,7 +369,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
 			if (keyData == (Keys.Control | Keys.Tab) || keyData == (Keys.Tab | Keys.Shift | Keys.Control))
 			{
 				TabPage tab = GetNextEnabledTab((keyData & Keys.Shift) == 0, true);
-				if (tab != null && (object)tab != (object)this.SelectedTab)
+				if (tab != null && tab != this.SelectedTab)
 				{
 					//das tabGoal wird an e übergeben in Form eines NextTab
 					//und e mit der Oberfläche sichtbar gemacht
