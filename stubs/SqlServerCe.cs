@@ -1,5 +1,5 @@
 // Stand-in for SQL Server Compact (System.Data.SqlServerCe.dll), a Windows-only engine: only the members
-// BelviTiaSQLCE calls, handing the work on to SQLite through Mono.Data.Sqlite, so the database file is a
+// DatabaseAdapterSQLCE calls, handing the work on to SQLite through Mono.Data.Sqlite, so the database file is a
 // SQLite file. A missing file fails with NativeError 25046 as SQL CE does, @@IDENTITY answers SQLite's last
 // inserted row id, and SET STATISTICS XML ON / SELECT @@SHOWPLAN give SQLite's own plan (EXPLAIN QUERY PLAN)
 // of the last query. Encryption (Encrypt Database, Password) is not rebuilt: those keywords are ignored.

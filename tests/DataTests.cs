@@ -9,9 +9,9 @@ namespace MELTAZA.ELNOREN.Tests
     public class DataTests
     {
         // A database file of the test's own (an empty file is an empty SQLite database) holding one item
-        private static BelviTiaSQLCE NewDatabase()
+        private static DatabaseAdapterSQLCE NewDatabase()
         {
-            BelviTiaSQLCE db = new BelviTiaSQLCE();
+            DatabaseAdapterSQLCE db = new DatabaseAdapterSQLCE();
             db.Initialise(Path.GetTempFileName(), null);
             db.UpdateUsingCommandDirectly(db.CreateCommand("CREATE TABLE Items (Id INTEGER PRIMARY KEY, Name TEXT)"));
             db.UpdateUsingCommandDirectly(db.CreateCommand("INSERT INTO Items (Name) VALUES ('first')"));
@@ -21,7 +21,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SqlCeFillsDataTableAndDataSet()
         {
-            using (BelviTiaSQLCE db = NewDatabase())
+            using (DatabaseAdapterSQLCE db = NewDatabase())
             {
                 DataTable table = new DataTable();
                 DataSet dataSet = new DataSet();
@@ -36,7 +36,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SqlCeUpdateDataTableWritesNewIdentitiesBack()
         {
-            using (BelviTiaSQLCE db = NewDatabase())
+            using (DatabaseAdapterSQLCE db = NewDatabase())
             {
                 DataTable table = new DataTable();
                 db.Fill(table, "SELECT Id, Name FROM Items");
@@ -57,7 +57,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SqlCeUpdateUsingCommandDirectly()
         {
-            using (BelviTiaSQLCE db = NewDatabase())
+            using (DatabaseAdapterSQLCE db = NewDatabase())
             {
                 var update = db.CreateCommand("UPDATE Items SET Name = @Name WHERE Id = 1");
                 db.AddCommandParameter(update, "@Name", DbType.String, "changed");
@@ -72,7 +72,7 @@ namespace MELTAZA.ELNOREN.Tests
         public void SqlCeLogsThePlanOfEachQuery()
         {
             string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            using (BelviTiaSQLCE db = NewDatabase())
+            using (DatabaseAdapterSQLCE db = NewDatabase())
             {
                 db.SqlLoggingOn = true;
                 db.TargetDirectoryForLogfiles = directory;
@@ -86,12 +86,12 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SqlCeErrorPaths()
         {
-            BelviTiaSQLCE missing = new BelviTiaSQLCE();
+            DatabaseAdapterSQLCE missing = new DatabaseAdapterSQLCE();
             missing.Initialise(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), null);
             Assert.Throws<SqlCeDatabaseNotFoundException>(() => missing.OpenConnection());
             Assert.False(missing.TestConnection());
 
-            BelviTiaSQLCE unnamed = new BelviTiaSQLCE();
+            DatabaseAdapterSQLCE unnamed = new DatabaseAdapterSQLCE();
             unnamed.Initialise("", null);
             Assert.Throws<DatabaseNotSpecifiedException>(() => unnamed.TestConnection(true));
             Assert.False(unnamed.TestConnection());
@@ -100,7 +100,7 @@ namespace MELTAZA.ELNOREN.Tests
         [Fact]
         public void SqlServerTestConnectionFailsWithNoServerOrDatabaseNamed()
         {
-            BelviTiaSQLServer server = new BelviTiaSQLServer();
+            DatabaseAdapterSQLServer server = new DatabaseAdapterSQLServer();
             server.Initialise("", "Orders");
             Assert.False(server.TestConnection());
             server.Initialise("localhost", "");

@@ -9,7 +9,7 @@ namespace MELTAZA.ELNOREN.Data
     /// <summary>
     /// Support for SQL CE data source using the Microsoft SQLServerCE .NET SP2 libraries
     /// </summary>
-    public class BelviTiaSQLCE : BelviTia
+    public class DatabaseAdapterSQLCE : DatabaseAdapter
     {
         private string currentIdentityFieldName = "";
 

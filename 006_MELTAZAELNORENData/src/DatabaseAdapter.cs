@@ -6,11 +6,11 @@ using System.Collections.Generic;
 namespace MELTAZA.ELNOREN.Data
 {
     /// <summary>
-    /// The BelviTia is an abstract base class for all database adapters. To add support
+    /// The DatabaseAdapter is an abstract base class for all database adapters. To add support
     /// for a new database provider, create a new adapter class from this base class, implementing all of the 
     /// abstract methods.
     /// </summary>
-    public abstract class BelviTia : IDisposable
+    public abstract class DatabaseAdapter : IDisposable
     {
         private DbConnection connection;
         private object queryLock = new object();
@@ -20,7 +20,7 @@ namespace MELTAZA.ELNOREN.Data
         private List<string> sqlLogInfo = new List<string>();
         private string targetDirectoryForLogfiles = "";
 
-        protected BelviTia()
+        protected DatabaseAdapter()
         {
         }
 

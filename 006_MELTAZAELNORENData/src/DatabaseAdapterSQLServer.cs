@@ -8,7 +8,7 @@ namespace MELTAZA.ELNOREN.Data
     /// <summary>
     /// Support for SQL Server data source using the System.Data.SqlClient.SqlConnection implementation
     /// </summary>
-    public class BelviTiaSQLServer : BelviTia
+    public class DatabaseAdapterSQLServer : DatabaseAdapter
     {
         // Class data
 
