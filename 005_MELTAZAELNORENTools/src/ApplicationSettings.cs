@@ -186,7 +186,7 @@ namespace MELTAZA.ELNOREN.Tools
             catch (XmlException) { /* intentionally left blank */ }
             catch (Exception exc)
             {
-                ObdeRen.WriteSDTSLog("Reading all users config", exc.Message);
+                DiagnosticUtilities.WriteSDTSLog("Reading all users config", exc.Message);
             }
             return;
         }
@@ -232,7 +232,7 @@ namespace MELTAZA.ELNOREN.Tools
             //stupid... we don't know when generic exception can be thrown...
             catch (Exception exc)
             {
-                ObdeRen.WriteSDTSLog("Reading current user config", exc.Message);
+                DiagnosticUtilities.WriteSDTSLog("Reading current user config", exc.Message);
             }
         }
 
@@ -889,7 +889,7 @@ namespace MELTAZA.ELNOREN.Tools
                 allUserConfig.WriteXml(allUserConfigFilePath, XmlWriteMode.IgnoreSchema);
                 // Only the all-users file gets its access rights widened, so other users of the
                 // machine can write it.
-                ObdeRen.SetAllUserAccessRights(allUserConfigFilePath);
+                DiagnosticUtilities.SetAllUserAccessRights(allUserConfigFilePath);
             }
             //the request failed because an IO error occurred
             //if this was potentially an issue someplace else, I'd definitely want to deal with it, whether
@@ -899,11 +899,11 @@ namespace MELTAZA.ELNOREN.Tools
             {
                 // IOException and UnauthorizedAccessException, for example from a protected
                 // folder, are logged so the current-user file is still written.
-                ObdeRen.WriteSDTSLog("WriteSettings", exc.Message);
+                DiagnosticUtilities.WriteSDTSLog("WriteSettings", exc.Message);
             }
             catch (UnauthorizedAccessException exc)
             {
-                ObdeRen.WriteSDTSLog("WriteSettings", exc.Message);
+                DiagnosticUtilities.WriteSDTSLog("WriteSettings", exc.Message);
             }
 
             //there are, albeit more numerous, ways to deal with unauthorized access problems (see 
@@ -918,7 +918,7 @@ namespace MELTAZA.ELNOREN.Tools
 
             catch (IOException exc)
             {
-                ObdeRen.WriteSDTSLog("WriteSettings", exc.Message);
+                DiagnosticUtilities.WriteSDTSLog("WriteSettings", exc.Message);
             }
         }
 

@@ -9,7 +9,7 @@ namespace MELTAZA.ELNOREN.Diagnostics
     /// <summary>
     /// Diagnostics helpers: the SDTS log file and access rights on shared files.
     /// </summary>
-    public static class ObdeRen
+    public static class DiagnosticUtilities
     {
         /// <summary>
         /// The log file, SDTS.log in the temporary folder.
