@@ -906,8 +906,6 @@ namespace MELTAZA.ELNOREN.Tools
                 DiagnosticUtilities.WriteSDTSLog("WriteSettings", exc.Message);
             }
 
-            //there are, albeit more numerous, ways to deal with unauthorized access problems (see 
-            //IOP 2438).
             try
             {
                 // Runs even if the all-users write failed, because each file is handled in its own
