@@ -17,7 +17,7 @@ using Xunit;
 
 namespace MELTAZA.ELNOREN.Tests
 {
-    // The spec editors (parts 001-003) driven as the host example (examples/host) drives them: the plug-in
+    // The spec editors driven as the host example (examples/host) drives them: the plug-in
     // launcher gives the editor for the data blob's owner, the editor is shown in a window, then loaded,
     // validated and saved through IEditor. Run under xvfb-run.
     public class EditorsTests

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace MELTAZA.ELNOREN.Tests
 {
-    // The Forms controls (part 004) on a window, run under xvfb-run; user input goes through the
+    // The Forms controls on a window, run under xvfb-run; user input goes through the
     // controls' own input handlers (OnKeyDown, OnKeyPress, ProcessCmdKey).
     public class FormsTests
     {
