@@ -15,6 +15,18 @@ namespace MELTAZA.ELNOREN.Tools {
 		}
 
 		/// <summary>
+		/// Gives the control the region only when it differs from the current one, and disposes
+		/// it otherwise. Painting code calls this: on Windows a new Region redraws the window, so
+		/// setting one on every paint would repaint without end.
+		/// </summary>
+		public static void SetRegion(Control control, Region region, Graphics g) {
+			if ( control.Region == null || !control.Region.Equals(region, g) )
+				control.Region = region;
+			else
+				region.Dispose();
+		}
+
+		/// <summary>
 		/// An nFlags value of 0 renders the whole window, including its non-client area.
 		/// </summary>
 		[DllImport ("user32.dll", EntryPoint="PrintWindow")]

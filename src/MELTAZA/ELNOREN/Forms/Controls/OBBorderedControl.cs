@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using MELTAZA.ELNOREN.Tools;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
@@ -106,10 +107,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 Region reg = new Region(gp);
                 // Clipping the control to the rounded path stops the corners from being painted or
                 // taking mouse hits.
-                if (this.Region == null || !this.Region.Equals(reg, g))
-                    this.Region = reg;
-                else
-                    reg.Dispose();
+                GraphicUtilities.SetRegion(this, reg, g);
 
                 // Shifted and shrunk by a pixel so the 2 px pen stays largely inside the clipped
                 // region.
@@ -125,10 +123,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;                
                 Region reg = new Region(new Rectangle(0, 0, this.Width, this.Height));
-                if (this.Region == null || !this.Region.Equals(reg, g))
-                    this.Region = reg;
-                else
-                    reg.Dispose();
+                GraphicUtilities.SetRegion(this, reg, g);
                 Rectangle r = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
                 using (Pen borderPen = new System.Drawing.Pen(borderColor, 2))
                 {

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using MELTAZA.ELNOREN.Tools;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
@@ -72,11 +73,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
                 OnDrawBorder(e.Graphics);
 
                 // The region is set after painting, so only the circle takes clicks and shows.
-                Region reg = new Region(GetGraphicPath(r));
-                if (this.Region == null || !this.Region.Equals(reg, e.Graphics))
-                    this.Region = reg;
-                else
-                    reg.Dispose();
+                GraphicUtilities.SetRegion(this, new Region(GetGraphicPath(r)), e.Graphics);
                 e.Graphics.SmoothingMode = oldsm;
             }
         }

@@ -1263,11 +1263,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             // the next paint and to mouse hit-testing.
             Rectangle rc = new Rectangle(BorderRectangle.X-1, BorderRectangle.Y-1, BorderRectangle.Width + 2, BorderRectangle.Height + 2);
             System.Drawing.Drawing2D.GraphicsPath p = GetGraphicPath(rc);
-            Region reg = new System.Drawing.Region(p);
-            if (this.Region == null || !this.Region.Equals(reg, e.Graphics))
-                this.Region = reg;
-            else
-                reg.Dispose();
+            GraphicUtilities.SetRegion(this, new System.Drawing.Region(p), e.Graphics);
             e.Graphics.SmoothingMode = current;
             p.Dispose();
 

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using MELTAZA.ELNOREN.Tools;
 
 namespace MELTAZA.ELNOREN.Forms.Controls
 {
@@ -25,11 +26,7 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             if (r != null)
                 g.FillPath(new SolidBrush(this.BorderColor), r);
             //设置裁切区域
-            Region reg = GetBorderRegion();
-            if (this.Region == null || !this.Region.Equals(reg, g))
-                this.Region = reg;
-            else
-                reg.Dispose();
+            GraphicUtilities.SetRegion(this, GetBorderRegion(), g);
         }
 
         /// <summary>
