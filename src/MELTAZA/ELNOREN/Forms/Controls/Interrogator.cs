@@ -276,12 +276,8 @@ namespace MELTAZA.ELNOREN.Forms.Controls
             //Only remove controls that exist
             if (interrogatorControls.ContainsKey(controlName))
             {
-                //Remove all children from the hashtable also
-                foreach (InterrogatorControl child in ((InterrogatorControl)interrogatorControls[controlName]).ChildControls)
-                {
-                    RemoveChildrenFromTable(child);
-                    interrogatorControls.Remove(child.ControlName);
-                }
+                //Remove all children, and theirs, from the hashtable also
+                RemoveChildrenFromTable((InterrogatorControl)interrogatorControls[controlName]);
                 //Remove this interrogator control from the hashtable
                 interrogatorControls.Remove(controlName);
                 //Remove this interrogator control from the main collection (will cause all child controls to be removed)
