@@ -166,6 +166,10 @@ namespace MELTAZA.ELNOREN.Tests
                 InvalidElements invalid = new InvalidElements();
                 Assert.Equal(ValidStatus.Missing, editor.ControlValuesValid(invalid));
                 Assert.Equal(18, invalid.Count(i => i.Status == ValidStatus.Missing));
+                // An earlier Invalid status stays when the boxes are only missing, an earlier Missing when none is checked.
+                MethodInfo validate = typeof(SpecForm).GetMethod("ValidateControls", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(ValidStatus.Invalid, validate.Invoke(editor.MeasurementsControl, new object[] { editor.MeasurementsControl.obFlipPanel.Controls, invalid, ValidStatus.Invalid }));
+                Assert.Equal(ValidStatus.Missing, validate.Invoke(editor.MeasurementsControl, new object[] { new Control().Controls, invalid, ValidStatus.Missing }));
             }
 
             // KO: only its required empty box is reported, as an error, without changing the status.

@@ -471,11 +471,11 @@ namespace MELTAZA.ELNOREN.Editors
         /// <returns>the new global validation status considering the new invalid controls</returns>
         protected ValidStatus ValidateControls(Control.ControlCollection ctrlCollection, IInvalidElementCollection invControls, ValidStatus vs )
         {
-            ValidStatus result = ValidStatus.OK;
+            ValidStatus result = vs;
             ValidStatus vsInvalid = ValidStatus.OK;
             ValidStatus vsMissing = ValidStatus.OK;
             // Without a data blob or a target collection, nothing is checked and the result stays
-            // OK.
+            // the status given.
             if ( MyDataBlob != null && invControls != null)
             {
                 foreach (object o in ctrlCollection)
@@ -516,15 +516,15 @@ namespace MELTAZA.ELNOREN.Editors
                     }
                 }
             }
-            // Invalid takes priority over Missing. The result is OK only when no control added an
-            // entry.
+            // Invalid takes priority over Missing, and neither lowers the status given. That status
+            // is returned when no control added an entry.
             if ( vsInvalid == ValidStatus.Invalid )
             {
                 result = vsInvalid;
             }
             else
             {
-                if ( vsMissing == ValidStatus.Missing )
+                if ( vsMissing == ValidStatus.Missing && result != ValidStatus.Invalid )
                 {
                     result = vsMissing;
                 }
