@@ -167,6 +167,16 @@ namespace MELTAZA.ELNOREN.Tests
             }
         }
 
+        // A designer's site: the control is in design mode.
+        private class DesignSite : System.ComponentModel.ISite
+        {
+            public System.ComponentModel.IComponent Component => null;
+            public System.ComponentModel.IContainer Container => null;
+            public bool DesignMode => true;
+            public string Name { get; set; }
+            public object GetService(Type serviceType) => null;
+        }
+
         private class PhotoNote : ObDsNote
         {
             public void Load(List<IImages> images)
@@ -471,6 +481,11 @@ namespace MELTAZA.ELNOREN.Tests
                 Assert.True(ClipsCentre(panel));
                 Assert.True(ClipsCentre(line));
             }
+
+            // In the designer the line takes its points' bounds, so the placeholder shows.
+            OBLine designed = new OBLine { Site = new DesignSite() };
+            designed.Point2 = new Point(50, 20);
+            Assert.Equal(new Rectangle(0, -1, 50, 22), designed.Bounds);
         }
     }
 }

@@ -131,9 +131,6 @@ namespace MELTAZA.ELNOREN.Forms.Controls {
 		 * It can then add and subtract these vectors from point1 and point2, to find a rectangle with the line at the center.
 		 */
 		protected void FindRegionAndBounds() {
-			// In the designer the stored corners and bounds keep their previous values.
-			if ( DesignMode )
-				return;
 			Vector vPoint, vPerp;
 			float length;
 			
